@@ -1,0 +1,55 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Boss1Collision : MonoBehaviour {
+   public int health;
+   public int points;
+   public Transform nextGUI;
+   public Transform explosion;
+   public Transform grandexplosion;
+   public Transform starsmaxgui;
+   public Transform starsmidgui;
+   public Transform starslowgui;
+   
+   public virtual void Start ()
+   {
+   }
+   
+   public virtual void Update ()
+   {
+   }
+   
+   public virtual void OnTriggerEnter (Collider col) {
+     if (col.tag == "Laser") {
+       health--;
+       Destroy(GameObject.Find("ExplosionCollision(Clone)"));
+       Destroy(col.gameObject);
+       Transform blah;
+       blah = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+       if (health < 1) {
+         Destroy(blah.gameObject);
+       }
+       if (health < 1) {
+         GameController.score += points;
+         if (GameController.lives == 4) {
+           Instantiate(starsmaxgui);
+         }
+         if (GameController.lives == 3) {
+           Instantiate(starsmidgui);
+         }
+         if (GameController.lives == 2) {
+           Instantiate(starsmidgui);
+         }
+         if (GameController.lives == 1) {
+           Instantiate(starslowgui);
+         }
+         Instantiate(nextGUI);
+         blah = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+         Destroy(gameObject);
+       }
+     }
+   }
+   
+   public virtual void Main() {
+   }
+}

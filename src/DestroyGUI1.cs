@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class DestroyGUI1 : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        UnityEngine.Object.Destroy(gameObject, (float)7);
+    }
+
+    public DestroyGUI1()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

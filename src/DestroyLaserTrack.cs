@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class DestroyLaserTrack : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        UnityEngine.Object.Destroy(gameObject, (float)10);
+    }
+
+    public DestroyLaserTrack()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class Enemy1Fire : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        if (Time.time > lastShot + fireFreq)
+            Fire();
+    }
+
+    public virtual void Fire()
+    {
+        lastShot = Time.time;
+        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, ((Component)this).transform.rotation);
+    }
+
+    public float fireFreq;
+
+    public GameObject enemyLaser;
+
+    private float lastShot;
+
+    public Enemy1Fire()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class Enemy2Fire : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        if (Time.time > lastShot + fireFreq)
+            Fire();
+    }
+
+    public virtual void Fire()
+    {
+        lastShot = Time.time;
+        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, 15)));
+        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, -15)));
+    }
+
+    public float fireFreq;
+
+    public GameObject enemyLaser;
+
+    private float lastShot;
+
+    public Enemy2Fire()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using UnityEngine;
+using System.Collections;
+
+[Serializable]
+public class MasterSpawn2 : MonoBehaviour
+{
+	public Transform[] spawnPoints;
+
+	public GameObject[] enemyPrefabs;
+
+	public int yieldTimeMin;
+
+	public int yieldTimeMax;
+
+	[NonSerialized]
+	public static int enemyCounter;
+
+	public int spawnXOffsetMin;
+
+	public int spawnXOffsetMax;
+
+	public int spawnZOffsetMin;
+
+	public int spawnZOffsetMax;
+
+	public int defaultSpawnNumber;
+
+	public int waveNumber;
+
+	public bool isSpawning;
+
+	public MasterSpawn2()
+	{
+		yieldTimeMin = 2;
+		yieldTimeMax = 5;
+		defaultSpawnNumber = 5;
+		waveNumber = 1;
+	}
+
+	static MasterSpawn2()
+	{
+	}
+
+	public virtual IEnumerator SpawnEnemies(System.Int32 wave)
+	{
+		System.Int32 spawnNum = defaultSpawnNumber + 5 * (wave - 1);
+		isSpawning = true;
+		System.Int32 i = 0;
+		while (i < spawnNum)
+		{
+			yield return new WaitForSeconds(Random.Range(yieldTimeMin, yieldTimeMax));
+
+			System.Int32 prefabIndex = Random.Range(0, enemyPrefabs.Length);
+			GameObject prefab = enemyPrefabs[prefabIndex];
+			System.Int32 pointIndex = Random.Range(0, spawnPoints.Length);
+			Transform spawnPoint = spawnPoints[pointIndex];
+			float offsetX = Random.Range(spawnXOffsetMin, spawnXOffsetMax);
+			float offsetY = 0;
+			System.Int32 offsetZ = Random.Range(spawnZOffsetMin, spawnZOffsetMax);
+			Vector3 offset = new Vector3(offsetX, offsetY, offsetZ);
+			Vector3 spawnPosition = spawnPoint.position + offset;
+			Instantiate(prefab, spawnPosition, spawnPoint.rotation);
+			enemyCounter++;
+			i++;
+		}
+		isSpawning = false;
+	}
+
+	public virtual void UpdateWave()
+	{
+		waveNumber++;
+		StartCoroutine(SpawnEnemies(waveNumber));
+	}
+
+	public virtual void Start()
+	{
+		StartCoroutine(SpawnEnemies(waveNumber));
+	}
+
+	public virtual void Update()
+	{
+		bool waveCleared = enemyCounter == 0 && !isSpawning;
+		if (waveCleared)
+		{
+			UpdateWave();
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,29 @@
+/*
+ * Waits ten seconds after the scene starts and then loads finalcredits; unlike the numbered level
+ * scripts it saves nothing.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+[Serializable]
+public class Nextlvlfinal : MonoBehaviour
+{
+    public Nextlvlfinal()
+    {
+    }
+
+    //Unity Method
+    public virtual IEnumerator Start()
+    {
+        yield return new WaitForSeconds(10);
+        Application.LoadLevel("finalcredits");
+    }
+    //Unity Method
+    public virtual void Update()
+    {
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,45 @@
+/*
+ * Pauses the game while the Menu key is down by zeroing timeScale and spawning the pause UI, and
+ * resumes when a click hits the collider named PauseCube.
+ */
+using System;
+using UnityEngine;
+[Serializable]
+public class PauseButton : MonoBehaviour
+{
+    public GameObject Resume;
+    public Transform pauseUI;
+    public PauseButton()
+    {
+    }
+
+    //Unity Method
+    public virtual void Update()
+    {
+        // GetKey stays true while the key is held, so pause runs on every such frame.
+        if (Input.GetKey(KeyCode.Menu))
+        {
+            this.pause();
+        }
+        if (Input.GetMouseButtonDown(0))
+        {
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            RaycastHit raycastHit;
+            raycastHit = default(RaycastHit);
+            // The ray reaches 20 units, and only the collider's name decides the match.
+            if (Physics.Raycast(ray, out raycastHit, 20) && raycastHit.collider.name == "PauseCube")
+            {
+                Time.timeScale = 1;
+            }
+        }
+    }
+    //Function
+    public virtual void pause()
+    {
+        Time.timeScale = 0;
+        UnityEngine.Object.Instantiate(this.pauseUI);
+    }
+    public virtual void Main()
+    {
+    }
+}

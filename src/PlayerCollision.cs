@@ -1,0 +1,159 @@
+/*
+ * Tracks the player's health and lives from trigger hits and mirrors health onto a spawned health
+ * bar. Each hit from an EnemyLaser, EnemyLaser2 or Enemy collider costs one point and plays an
+ * explosion. At below 1 a life is spent and 11 is added to health; with no lives left,
+ * GameController.gameOver is set, the player is destroyed and the game-over UI appears. Pickups
+ * start Shield and bulletime as coroutines on this component.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+[Serializable]
+public class PlayerCollision : MonoBehaviour
+{
+    public GameObject shield;
+    public GameObject time;
+    public Transform grandexplosion;
+    public Transform explosion;
+    public Transform hBarPrefab;
+    /// <summary>
+    /// Created once in Start, and every health change writes into its HealthbarScript bar, so Start
+    /// must run before any hit.
+    /// </summary>
+    private Transform hBar;
+    public Transform gameoverUI;
+    /// <summary>
+    /// The constructor does not set it, so its starting value comes from the inspector.
+    /// </summary>
+    public int health;
+    /// <summary>
+    /// Set each time health drops below 1.
+    /// </summary>
+    public bool isPaused;
+    public PlayerCollision()
+    {
+    }
+
+    //Unity Method
+    public virtual void Start()
+    {
+        this.hBar = (Transform)UnityEngine.Object.Instantiate(this.hBarPrefab);
+    }
+    //Unity Method
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        Transform transform;
+        // Only EnemyLaser shots are destroyed on contact here.
+        if (col.gameObject.tag == "EnemyLaser")
+        {
+            this.health--;
+            UnityEngine.Object.Destroy(col.gameObject);
+            ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
+            transform = null;
+            transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            // Example: at health 1 a hit drops it to 0; with 3 lives, lives becomes 2 and health
+            // becomes 0 + 11 = 11.
+            if (this.health < 1)
+            {
+                GameController.lives--;
+                if (GameController.lives > 0)
+                {
+                    this.health += 11;
+                }
+                else
+                {
+                    // Once lives reach 0 the player object is destroyed, so it takes no further
+                    // hits after this frame.
+                    GameController.gameOver = true;
+                    UnityEngine.Object.Destroy(base.gameObject);
+                    UnityEngine.Object.Instantiate(this.gameoverUI);
+                }
+                // The large explosion plays both for a lost life and for game over.
+                transform = (Transform)UnityEngine.Object.Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                this.isPaused = true;
+            }
+        }
+        // Uses the same damage steps as the EnemyLaser branch.
+        if (col.gameObject.tag == "EnemyLaser2")
+        {
+            this.health--;
+            ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
+            transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            if (this.health < 1)
+            {
+                GameController.lives--;
+                if (GameController.lives > 0)
+                {
+                    this.health += 11;
+                }
+                else
+                {
+                    GameController.gameOver = true;
+                    UnityEngine.Object.Destroy(base.gameObject);
+                    UnityEngine.Object.Instantiate(this.gameoverUI);
+                }
+                transform = (Transform)UnityEngine.Object.Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                this.isPaused = true;
+            }
+        }
+        // Body contact with an Enemy costs a point in the same way.
+        if (col.gameObject.tag == "Enemy")
+        {
+            this.health--;
+            ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
+            transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            if (this.health < 1)
+            {
+                GameController.lives--;
+                if (GameController.lives > 0)
+                {
+                    this.health += 11;
+                }
+                else
+                {
+                    GameController.gameOver = true;
+                    UnityEngine.Object.Destroy(base.gameObject);
+                    UnityEngine.Object.Instantiate(this.gameoverUI);
+                }
+                transform = (Transform)UnityEngine.Object.Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                this.isPaused = true;
+            }
+        }
+    }
+    //Function
+    public virtual void Health()
+    {
+        // Adds one point with no upper limit and refreshes the bar.
+        this.health++;
+        ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
+    }
+    //Function
+    public virtual IEnumerator Shield()
+    {
+        // Example: health 11 becomes 111, so about a hundred hits are absorbed before a life is
+        // lost.
+        this.health += 100;
+        UnityEngine.Object.Instantiate(this.shield, base.transform.position, base.transform.rotation);
+        ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
+        yield return new WaitForSeconds(8);
+        // After eight seconds health is set to 11 outright rather than reduced by 100, so damage
+        // taken during the shield is dropped.
+        this.health = 11;
+        ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
+    }
+    //Function
+    public virtual IEnumerator bulletime()
+    {
+        // A value of 0.3 runs the game at 30% speed.
+        Time.timeScale = 0.3f;
+        UnityEngine.Object.Instantiate(this.time, base.transform.position, base.transform.rotation);
+        // This wait is on scaled time: three game seconds at 0.3 last about 3 / 0.3 = 10 real
+        // seconds.
+        yield return new WaitForSeconds(3);
+        Time.timeScale = 1;
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,35 @@
+/*
+ * When a Player-tagged collider enters, calls PowerUpLaser on the FireScript of the assigned
+ * player object, spawns the pickup sound here and removes the pickup.
+ */
+using System;
+using UnityEngine;
+[Serializable]
+public class PowerUp1Collision : MonoBehaviour
+{
+    public GameObject player;
+    public GameObject powerUpSound;
+    public PowerUp1Collision()
+    {
+    }
+
+    //Unity Method
+    public virtual void Update()
+    {
+    }
+    //Unity Method
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        // The upgrade goes to the player field, not to col, so that field must be set in the
+        // inspector.
+        if (col.gameObject.tag == "Player")
+        {
+            ((FireScript)this.player.GetComponent(typeof(FireScript))).PowerUpLaser();
+            UnityEngine.Object.Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Destroy(base.gameObject);
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,35 @@
+/*
+ * On contact with a Player-tagged collider, starts the bulletime coroutine on the player's
+ * PlayerCollision, spawns the sound object and destroys the pickup.
+ */
+using System;
+using UnityEngine;
+[Serializable]
+public class bulletimeCollison : MonoBehaviour
+{
+    public GameObject player;
+    public GameObject HealthSound;
+    public bulletimeCollison()
+    {
+    }
+
+    //Unity Method
+    public virtual void Update()
+    {
+    }
+    //Unity Method
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        // Because the coroutine runs on the player's component, it still restores timeScale to 1
+        // after this pickup is gone.
+        if (col.gameObject.tag == "Player")
+        {
+            ((PlayerCollision)this.player.GetComponent(typeof(PlayerCollision))).StartCoroutine_Auto(((PlayerCollision)this.player.GetComponent(typeof(PlayerCollision))).bulletime());
+            UnityEngine.Object.Instantiate(this.HealthSound, base.transform.position, base.transform.rotation);
+            UnityEngine.Object.Destroy(base.gameObject);
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}
