@@ -17,7 +17,7 @@ public class Nextlvl5 : MonoBehaviour
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel5", 5);
-        Debug.Log("SavedLeve5 = 5");
+        Debug.Log("SavedLevel = 5");
         // With Time.timeScale at 0 this wait never ends.
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level6");

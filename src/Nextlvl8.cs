@@ -17,7 +17,7 @@ public class Nextlvl8 : MonoBehaviour
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel8", 8);
-        Debug.Log("SavedLeve8 = 8");
+        Debug.Log("SavedLevel = 8");
         // Slow motion lengthens this wait, because it runs on scaled time.
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level9");

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections;
+using Random = UnityEngine.Random;
 
 [Serializable]
 public class MasterSpawnScript : MonoBehaviour
