@@ -10,9 +10,6 @@ public class LevelTests
 
     static Texture2D[] Textures(int count) => Enumerable.Range(0, count).Select(_ => new Texture2D()).ToArray();
 
-    static void Camera() =>
-        Scene.Make("Main Camera", 0, 0, "MainCamera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
-
     [Fact]
     public void GameControllerStartsTheLevelAndLabelsTheScore()
     {
@@ -90,7 +87,7 @@ public class LevelTests
     [Fact]
     public void MenuKeyPausesAndAClickOnThePauseCubeResumes()
     {
-        Camera();
+        Scene.Camera();
         Scene.Add<PauseButton>().pauseUI = Scene.Prefab("Pause UI").transform;
         Scene.Make("PauseCube", 1, 1).AddComponent<Collider>();
         Host.KeysHeld.Add(KeyCode.Menu);
@@ -131,7 +128,7 @@ public class LevelTests
     [Fact]
     public void TouchOverAColliderPutsTheObjectUnderTheFingerAndDropsThePauseSign()
     {
-        Camera();
+        Scene.Camera();
         var ship = Scene.Make("Ship");
         var mover = Scene.Add<PlayerMov>(5, -5);
         mover.@object = ship;

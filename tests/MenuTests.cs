@@ -39,7 +39,7 @@ public class MenuTests
 
     static MenuLevelLock LevelSelect()
     {
-        Scene.Make("Main Camera", 0, 0, "MainCamera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+        Scene.Camera();
         var select = Scene.Add<MenuLevelLock>();
         for (int n = 1; n <= 15; n++)
         {

@@ -24,6 +24,9 @@ static class Scene
         return made;
     }
 
+    public static void Camera() =>
+        Make("Main Camera", 0, 0, "MainCamera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+
     public static T Add<T>(float x = 0, float y = 0, string tag = "Untagged") where T : Component =>
         Make(typeof(T).Name, x, y, tag).AddComponent<T>();
 
