@@ -311,7 +311,6 @@ namespace UnityEngine
                 else if (target is Component component)
                     component.gameObject.components.Remove(component);
             }
-            routines.RemoveAll(r => r.owner.gameObject.removed);
         }
     }
 }
