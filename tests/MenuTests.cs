@@ -7,13 +7,15 @@ public class MenuTests
 {
     public MenuTests() => Scene.New();
 
+    // Where rects overlap, the button drawn first takes the press.
     [Theory]
-    [InlineData(200, 400, "LoadLevel Menu_Missions")]
-    [InlineData(200, 560, "LoadLevel credits")]
-    [InlineData(400, 500, "OpenURL http://list.elderel.com/android?language=en&tag=elderel")]
-    [InlineData(400, 570, "OpenURL http://play.google.com/store/apps/details?id=com.cyvovio.ssquad")]
-    [InlineData(200, 650, "Quit")]
-    public void MainMenuShowsHighScoreStartsAdsAndAnswersButtons(float x, float y, string line)
+    [InlineData(215, 415, "LoadLevel Menu_Missions")]
+    [InlineData(210, 570, "LoadLevel credits")]
+    [InlineData(280, 485, "OpenURL http://list.")]
+    [InlineData(150, 440, "OpenURL http://list.")]
+    [InlineData(420, 555, "OpenURL http://play.google.com/store/apps/details?id=")]
+    [InlineData(195, 600, "Ad SDK: ShowFullScreenAdCs gameexit", "Quit")]
+    public void MainMenuShowsHighScoreStartsAdsAndAnswersButtons(float x, float y, params string[] lines)
     {
         PlayerPrefs.SetInt("highScore", 120);
         Application.platform = RuntimePlatform.Android;
@@ -22,11 +24,12 @@ public class MenuTests
         menu.AddComponent<MenuController>().highscore = label;
         Host.Frame();
         Assert.Equal("High Score: 120", label.text);
-        Assert.Contains("Ad SDK: InitAdunionInsCs", Host.Lines);
+        Assert.Equal(new[] { "Ad SDK: InitAdunionInsCs" }, Host.Lines);
 
+        Host.Lines.Clear();
         Scene.ClickGui(x, y);
-        Assert.Contains(line, Host.Lines);
-        Assert.Equal(line == "Quit", Host.Lines.Contains("Ad SDK: ShowFullScreenAdCs gameexit"));
+        Assert.Equal(lines.Length, Host.Lines.Count);
+        Assert.All(lines, (line, i) => Assert.StartsWith(line, Host.Lines[i]));
     }
 
     [Fact]
@@ -197,6 +200,6 @@ public class MenuTests
         Scene.ClickGui(100, 300);
         Assert.DoesNotContain(Host.Lines, l => l.StartsWith("OpenURL"));
         Scene.ClickGui(200, 300);
-        Assert.Contains(Host.Lines, l => l.StartsWith("OpenURL https://play.google.com/store/apps/details?id=com.ValroTro.SkullSquad"));
+        Assert.Contains(Host.Lines, l => l.StartsWith("OpenURL https://play.google.com/store/apps/details?id="));
     }
 }

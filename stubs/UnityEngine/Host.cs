@@ -28,7 +28,7 @@ namespace UnityEngine
         static HashSet<(Collider, Collider)> overlapping = new HashSet<(Collider, Collider)>();
         static double clock;
         static int frame;
-        internal static bool mouseDown;
+        internal static bool mouseDown, guiPress;
         internal static Vector3 mousePosition;
 
         public static readonly HashSet<KeyCode> KeysHeld = new HashSet<KeyCode>();
@@ -118,6 +118,7 @@ namespace UnityEngine
             Broadcast("LateUpdate");
             Resume();
             Labels.Clear();
+            guiPress = mouseDown;
             Broadcast("OnGUI");
             Sweep();
             mouseDown = false;

@@ -74,9 +74,13 @@ namespace UnityEngine
     {
         public static GUISkin skin { get; set; }
 
-        /// <summary>True in the frame in which the mouse button went down inside the rectangle.</summary>
-        public static bool Button(Rect position, Texture image, GUIStyle style) =>
-            Host.mouseDown && position.Contains(new Vector2(Host.mousePosition.x, Screen.height - Host.mousePosition.y));
+        /// <summary>True for the first button drawn under the press in the frame's GUI pass, which uses the press.</summary>
+        public static bool Button(Rect position, Texture image, GUIStyle style)
+        {
+            bool pressed = Host.guiPress && position.Contains(new Vector2(Host.mousePosition.x, Screen.height - Host.mousePosition.y));
+            Host.guiPress &= !pressed;
+            return pressed;
+        }
 
         public static bool Button(Rect position, string text) => Button(position, null, null);
 
