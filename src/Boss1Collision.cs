@@ -29,7 +29,7 @@ public class Boss1Collision : MonoBehaviour {
        if (health < 1) {
          Destroy(blah.gameObject);
        }
-       if (health < 1) {
+       if (health == 0) {
          GameController.score += points;
          if (GameController.lives == 4) {
            Instantiate(starsmaxgui);

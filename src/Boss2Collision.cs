@@ -25,7 +25,7 @@ public class Boss2Collision : MonoBehaviour
 
             if (health < 1)
                 UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) newExplosion).gameObject);
-            if (health < 1)
+            if (health == 0)
             {
                 GameController.score += points;
                 if (GameController.lives == 4)

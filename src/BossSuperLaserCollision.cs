@@ -19,13 +19,13 @@ public class BossSuperLaserCollision : MonoBehaviour
         if (((Component)col).tag == "Laser2")
         {
             health--;
-            UnityEngine.Object.Destroy(GameObject.Find("LaserSuper(Clone)"));
+            UnityEngine.Object.Destroy(((Component)col).gameObject);
             UnityEngine.Object.Destroy(GameObject.Find("ExplosionCollision(Clone)"));
             newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
 
             if (health < 1)
                 UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) newExplosion).gameObject);
-            if (health < 1)
+            if (health == 0)
             {
                 GameController.score += points;
                 UnityEngine.Object.Instantiate(nextGUI);

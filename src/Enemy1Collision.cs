@@ -23,7 +23,7 @@ public class Enemy1Collision : MonoBehaviour
             UnityEngine.Object.Destroy(((Component)col).gameObject);
             newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
 
-            if (health < 1)
+            if (health == 0)
             {
                 GameController.score += points;
                 newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);

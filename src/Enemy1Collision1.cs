@@ -24,7 +24,7 @@ public class Enemy1Collision1 : MonoBehaviour
             newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
             UnityEngine.Object.Destroy(newExplosion);
 
-            if (health < 1)
+            if (health == 0)
             {
                 GameController.score += points;
                 newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);

@@ -20,11 +20,11 @@ public class EnemySuperLaserCollision : MonoBehaviour
         {
             health--;
             UnityEngine.Object.Destroy(GameObject.Find("ExplosionCollision(Clone)"));
-            UnityEngine.Object.Destroy(GameObject.Find("LaserSuper(Clone)"));
+            UnityEngine.Object.Destroy(((Component)col).gameObject);
             newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
             UnityEngine.Object.Destroy(newExplosion);
 
-            if (health < 1)
+            if (health == 0)
             {
                 GameController.score += points;
                 newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);

@@ -48,8 +48,8 @@ public class GameController : MonoBehaviour
 			if (score > PlayerPrefs.GetInt("highScore"))
 			{
 				PlayerPrefs.SetInt("highScore", score);
-				score = 0;
 			}
+			score = 0;
 		}
 	}
 

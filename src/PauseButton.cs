@@ -1,5 +1,5 @@
 /*
- * Pauses the game while the Menu key is down by zeroing timeScale and spawning the pause UI, and
+ * Pauses the game when the Menu key goes down by zeroing timeScale and spawning the pause UI, and
  * resumes when a click hits the collider named PauseCube.
  */
 using System;
@@ -16,8 +16,7 @@ public class PauseButton : MonoBehaviour
     //Unity Method
     public virtual void Update()
     {
-        // GetKey stays true while the key is held, so pause runs on every such frame.
-        if (Input.GetKey(KeyCode.Menu))
+        if (Input.GetKeyDown(KeyCode.Menu))
         {
             this.pause();
         }

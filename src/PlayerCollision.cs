@@ -1,7 +1,7 @@
 /*
  * Tracks the player's health and lives from trigger hits and mirrors health onto a spawned health
  * bar. Each hit from an EnemyLaser, EnemyLaser2 or Enemy collider costs one point and plays an
- * explosion. At below 1 a life is spent and 11 is added to health; with no lives left,
+ * explosion. At 0 a life is spent and 11 is added to health; with no lives left,
  * GameController.gameOver is set, the player is destroyed and the game-over UI appears. Pickups
  * start Shield and bulletime as coroutines on this component.
  */
@@ -28,7 +28,7 @@ public class PlayerCollision : MonoBehaviour
     /// </summary>
     public int health;
     /// <summary>
-    /// Set each time health drops below 1.
+    /// Set each time health drops to 0.
     /// </summary>
     public bool isPaused;
     public PlayerCollision()
@@ -54,12 +54,13 @@ public class PlayerCollision : MonoBehaviour
             transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
             // Example: at health 1 a hit drops it to 0; with 3 lives, lives becomes 2 and health
             // becomes 0 + 11 = 11.
-            if (this.health < 1)
+            if (this.health == 0)
             {
                 GameController.lives--;
                 if (GameController.lives > 0)
                 {
                     this.health += 11;
+                    ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
                 }
                 else
                 {
@@ -80,12 +81,13 @@ public class PlayerCollision : MonoBehaviour
             this.health--;
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
             transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
-            if (this.health < 1)
+            if (this.health == 0)
             {
                 GameController.lives--;
                 if (GameController.lives > 0)
                 {
                     this.health += 11;
+                    ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
                 }
                 else
                 {
@@ -103,12 +105,13 @@ public class PlayerCollision : MonoBehaviour
             this.health--;
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
             transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
-            if (this.health < 1)
+            if (this.health == 0)
             {
                 GameController.lives--;
                 if (GameController.lives > 0)
                 {
                     this.health += 11;
+                    ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
                 }
                 else
                 {

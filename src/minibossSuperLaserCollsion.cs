@@ -32,7 +32,7 @@ public class MiniBossSuperLaserCollsion : MonoBehaviour
 		if (hitBySuperLaser)
 		{
 			health--;
-			GameObject superLaser = GameObject.Find("LaserSuper(Clone)");
+			GameObject superLaser = col.gameObject;
 			Destroy(superLaser);
 			GameObject collisionExplosion = GameObject.Find("ExplosionCollision(Clone)");
 			Destroy(collisionExplosion);
@@ -44,7 +44,7 @@ public class MiniBossSuperLaserCollsion : MonoBehaviour
 			{
 				Destroy(spawnedExplosion.gameObject);
 			}
-			bool isDestroyed = health < 1;
+			bool isDestroyed = health == 0;
 			if (isDestroyed)
 			{
 				GameController.score += points;

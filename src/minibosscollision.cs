@@ -41,7 +41,7 @@ public class MiniBossCollision : MonoBehaviour
 			{
 				Destroy(spawnedExplosion.gameObject);
 			}
-			bool isDestroyed = health < 1;
+			bool isDestroyed = health == 0;
 			if (isDestroyed)
 			{
 				GameController.score += points;

@@ -39,7 +39,7 @@ public class MiniBossCollision1 : MonoBehaviour
 			{
 				Destroy(spawnedExplosion.gameObject);
 			}
-			bool isDestroyed = health < 1;
+			bool isDestroyed = health == 0;
 			if (isDestroyed)
 			{
 				GameController.score += points;

@@ -26,9 +26,9 @@ public class LevelTests
     }
 
     [Theory]
-    [InlineData(50, 50, 0)]
-    [InlineData(5, 10, 5)]
-    public void EscapeLeavesForMissionsAndSavesOnlyABeatenHighScore(int score, int highScore, int scoreAfter)
+    [InlineData(50, 50)]
+    [InlineData(5, 10)]
+    public void EscapeLeavesForMissionsSavesOnlyABeatenHighScoreAndClearsTheScore(int score, int highScore)
     {
         PlayerPrefs.SetInt("highScore", 10);
         Scene.Add<GameController>();
@@ -38,7 +38,7 @@ public class LevelTests
         Assert.Equal("Menu_Missions", Host.LevelAsked);
         Assert.Equal(0, Time.timeScale);
         Assert.Equal(highScore, PlayerPrefs.GetInt("highScore"));
-        Assert.Equal(scoreAfter, GameController.score);
+        Assert.Equal(0, GameController.score);
     }
 
     [Theory]
@@ -85,13 +85,13 @@ public class LevelTests
     }
 
     [Fact]
-    public void MenuKeyPausesAndAClickOnThePauseCubeResumes()
+    public void HeldMenuKeyPausesOnceAndAClickOnThePauseCubeResumes()
     {
         Scene.Camera();
         Scene.Add<PauseButton>().pauseUI = Scene.Prefab("Pause UI").transform;
         Scene.Make("PauseCube", 1, 1).AddComponent<Collider>();
         Host.KeysHeld.Add(KeyCode.Menu);
-        Host.Frame();
+        Host.Run(0.05f);
         Host.KeysHeld.Clear();
         Assert.Equal(0, Time.timeScale);
         Assert.Equal(1, Scene.Count("Pause UI(Clone)"));

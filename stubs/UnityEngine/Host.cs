@@ -30,6 +30,7 @@ namespace UnityEngine
         static int frame;
         internal static bool mouseDown, guiPress;
         internal static Vector3 mousePosition;
+        internal static HashSet<KeyCode> keysBefore = new HashSet<KeyCode>();
 
         public static readonly HashSet<KeyCode> KeysHeld = new HashSet<KeyCode>();
         public static readonly List<Touch> Touches = new List<Touch>();
@@ -59,6 +60,7 @@ namespace UnityEngine
             Time.time = Time.deltaTime = 0;
             Time.timeScale = 1;
             KeysHeld.Clear();
+            keysBefore.Clear();
             Touches.Clear();
             Lines.Clear();
             Labels.Clear();
@@ -122,6 +124,7 @@ namespace UnityEngine
             Broadcast("OnGUI");
             Sweep();
             mouseDown = false;
+            keysBefore = new HashSet<KeyCode>(KeysHeld);
         }
 
         public static void DrawGizmos() => Broadcast("OnDrawGizmos");

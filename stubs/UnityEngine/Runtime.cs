@@ -46,6 +46,9 @@ namespace UnityEngine
     {
         public static bool GetKey(KeyCode key) => Host.KeysHeld.Contains(key);
 
+        /// <summary>True in the frame in which the key went down.</summary>
+        public static bool GetKeyDown(KeyCode key) => Host.KeysHeld.Contains(key) && !Host.keysBefore.Contains(key);
+
         public static bool GetMouseButtonDown(int button) => button == 0 && Host.mouseDown;
 
         /// <summary>Pixels from the bottom left of the screen.</summary>
