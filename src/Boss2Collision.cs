@@ -16,28 +16,28 @@ public class Boss2Collision : MonoBehaviour
     {
         Transform newExplosion = null;
 
-        if (((Component)col).tag == "Laser")
+        if (col.tag == "Laser")
         {
             health--;
-            UnityEngine.Object.Destroy(GameObject.Find("ExplosionCollision(Clone)"));
-            UnityEngine.Object.Destroy(((Component)col).gameObject);
-            newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            Destroy(GameObject.Find("ExplosionCollision(Clone)"));
+            Destroy(col.gameObject);
+            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 
             if (health < 1)
-                UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) newExplosion).gameObject);
+                Destroy(newExplosion.gameObject);
             if (health == 0)
             {
                 GameController.score += points;
                 if (GameController.lives == 4)
-                    UnityEngine.Object.Instantiate(starsmaxgui);
+                    Instantiate(starsmaxgui);
                 if (GameController.lives == 3)
-                    UnityEngine.Object.Instantiate(starsmidgui);
+                    Instantiate(starsmidgui);
                 if (GameController.lives == 2)
-                    UnityEngine.Object.Instantiate(starsmidgui);
+                    Instantiate(starsmidgui);
                 if (GameController.lives == 1)
-                    UnityEngine.Object.Instantiate(starslowgui);
-                UnityEngine.Object.Instantiate(nextGUI);
-                newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
+                    Instantiate(starslowgui);
+                Instantiate(nextGUI);
+                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
                 Destroy(gameObject);
             }
         }

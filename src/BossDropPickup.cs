@@ -13,10 +13,10 @@ public class BossDropPickup : MonoBehaviour
 
         for (int i = 0; i < spawnNum; i++)
         {
-            yield return new WaitForSeconds((float)Random.Range(yieldTimeMin, yieldTimeMax));
+            yield return new WaitForSeconds(Random.Range(yieldTimeMin, yieldTimeMax));
             GameObject spawnEnemy = enemyPrefabs[Random.Range(0, enemyPrefabs.Length)];
             Transform spawnPoint = spawnPoints[Random.Range(0, spawnPoints.Length)];
-            UnityEngine.Object.Instantiate(spawnEnemy, spawnPoint.position + new Vector3((float)Random.Range(spawnXOffsetMin, spawnXOffsetMax), 0, (float)Random.Range(spawnZOffsetMin, spawnZOffsetMax)), spawnPoint.rotation);
+            Instantiate(spawnEnemy, spawnPoint.position + new Vector3(Random.Range(spawnXOffsetMin, spawnXOffsetMax), 0, Random.Range(spawnZOffsetMin, spawnZOffsetMax)), spawnPoint.rotation);
             enemyCounter++;
         }
 

@@ -16,21 +16,21 @@ public class BossSuperLaserCollision : MonoBehaviour
     {
         Transform newExplosion = null;
 
-        if (((Component)col).tag == "Laser2")
+        if (col.tag == "Laser2")
         {
             health--;
-            UnityEngine.Object.Destroy(((Component)col).gameObject);
-            UnityEngine.Object.Destroy(GameObject.Find("ExplosionCollision(Clone)"));
-            newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            Destroy(col.gameObject);
+            Destroy(GameObject.Find("ExplosionCollision(Clone)"));
+            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 
             if (health < 1)
-                UnityEngine.Object.Destroy((UnityEngine.Object) ((Component) newExplosion).gameObject);
+                Destroy(newExplosion.gameObject);
             if (health == 0)
             {
                 GameController.score += points;
-                UnityEngine.Object.Instantiate(nextGUI);
-                UnityEngine.Object.Destroy(((Component)col).gameObject);
-                newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
+                Instantiate(nextGUI);
+                Destroy(col.gameObject);
+                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
                 Destroy(gameObject);
             }
         }

@@ -10,7 +10,7 @@ public class DestroyGUI : MonoBehaviour
 
     public virtual void Update()
     {
-        UnityEngine.Object.Destroy(gameObject, (float)8);
+        Destroy(gameObject, 8);
     }
 
     public DestroyGUI()

@@ -10,7 +10,7 @@ public class DestroyGUI1 : MonoBehaviour
 
     public virtual void Update()
     {
-        UnityEngine.Object.Destroy(gameObject, (float)7);
+        Destroy(gameObject, 7);
     }
 
     public DestroyGUI1()

@@ -10,7 +10,7 @@ public class DestroyGuiLevel : MonoBehaviour
 
     public virtual void Update()
     {
-        UnityEngine.Object.Destroy(gameObject, (float)2);
+        Destroy(gameObject, 2);
     }
 
     public DestroyGuiLevel()

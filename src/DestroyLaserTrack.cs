@@ -10,7 +10,7 @@ public class DestroyLaserTrack : MonoBehaviour
 
     public virtual void Update()
     {
-        UnityEngine.Object.Destroy(gameObject, (float)10);
+        Destroy(gameObject, 10);
     }
 
     public DestroyLaserTrack()

@@ -16,17 +16,17 @@ public class Enemy1Collision : MonoBehaviour
     {
         Transform newExplosion = null;
 
-        if (((Component)col).tag == "Laser")
+        if (col.tag == "Laser")
         {
             health--;
-            UnityEngine.Object.Destroy(GameObject.Find("ExplosionCollision(Clone)"));
-            UnityEngine.Object.Destroy(((Component)col).gameObject);
-            newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            Destroy(GameObject.Find("ExplosionCollision(Clone)"));
+            Destroy(col.gameObject);
+            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 
             if (health == 0)
             {
                 GameController.score += points;
-                newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
+                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
                 Destroy(gameObject);
             }
         }

@@ -13,7 +13,7 @@ public class Enemy1Fire : MonoBehaviour
     public virtual void Fire()
     {
         lastShot = Time.time;
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, ((Component)this).transform.rotation);
+        Instantiate(enemyLaser, transform.position, transform.rotation);
     }
 
     public float fireFreq;

@@ -6,10 +6,10 @@ public class Enemy1LaserMov : MonoBehaviour
 {
     public virtual void Update()
     {
-        ((Component)this).transform.Translate(Vector3.up * laserSpeed * Time.deltaTime);
+        transform.Translate(Vector3.up * laserSpeed * Time.deltaTime);
 
-        if (((Component)this).transform.position.y < -7)
-            UnityEngine.Object.Destroy(gameObject);
+        if (transform.position.y < -7)
+            Destroy(gameObject);
     }
 
     public float laserSpeed;

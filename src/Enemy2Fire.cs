@@ -13,8 +13,8 @@ public class Enemy2Fire : MonoBehaviour
     public virtual void Fire()
     {
         lastShot = Time.time;
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, 15)));
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, -15)));
+        Instantiate(enemyLaser, transform.position, Quaternion.Euler(new Vector3(0, 0, 15)));
+        Instantiate(enemyLaser, transform.position, Quaternion.Euler(new Vector3(0, 0, -15)));
     }
 
     public float fireFreq;

@@ -13,8 +13,8 @@ public class Enemy3Fire : MonoBehaviour
     public virtual void Fire()
     {
         lastShot = Time.time;
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, 25)));
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, -25)));
+        Instantiate(enemyLaser, transform.position, Quaternion.Euler(new Vector3(0, 0, 25)));
+        Instantiate(enemyLaser, transform.position, Quaternion.Euler(new Vector3(0, 0, -25)));
     }
 
     public float fireFreq;

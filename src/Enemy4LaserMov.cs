@@ -6,10 +6,10 @@ public class Enemy4LaserMov : MonoBehaviour
 {
     public virtual void Update()
     {
-        ((Component)this).transform.Translate(Vector3.right * laserSpeed * Time.deltaTime);
+        transform.Translate(Vector3.right * laserSpeed * Time.deltaTime);
 
-        if (((Component)this).transform.position.x > 2)
-            UnityEngine.Object.Destroy(gameObject);
+        if (transform.position.x > 2)
+            Destroy(gameObject);
     }
 
     public float laserSpeed;

@@ -6,10 +6,10 @@ public class Enemy4fire : MonoBehaviour
 {
     public virtual void Update()
     {
-        ((Component)this).transform.Translate(Vector3.left * laserSpeed * Time.deltaTime);
+        transform.Translate(Vector3.left * laserSpeed * Time.deltaTime);
 
-        if (((Component)this).transform.position.x < -2)
-            UnityEngine.Object.Destroy(gameObject);
+        if (transform.position.x < -2)
+            Destroy(gameObject);
     }
 
     public float laserSpeed;

@@ -14,11 +14,11 @@ public class Enemy4laserMov2 : MonoBehaviour
     public virtual IEnumerator Fire()
     {
         lastShot = Time.time;
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, -15)));
+        Instantiate(enemyLaser, transform.position, Quaternion.Euler(new Vector3(0, 0, -15)));
         yield return new WaitForSeconds(0.1f);
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, ((Component)this).transform.rotation);
+        Instantiate(enemyLaser, transform.position, transform.rotation);
         yield return new WaitForSeconds(0.1f);
-        UnityEngine.Object.Instantiate(enemyLaser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, 15)));
+        Instantiate(enemyLaser, transform.position, Quaternion.Euler(new Vector3(0, 0, 15)));
     }
 
     public float fireFreq;

@@ -16,20 +16,20 @@ public class EnemySuperLaserCollision : MonoBehaviour
     {
         Transform newExplosion = null;
 
-        if (((Component)col).tag == "Laser2")
+        if (col.tag == "Laser2")
         {
             health--;
-            UnityEngine.Object.Destroy(GameObject.Find("ExplosionCollision(Clone)"));
-            UnityEngine.Object.Destroy(((Component)col).gameObject);
-            newExplosion = (Transform) UnityEngine.Object.Instantiate(explosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
-            UnityEngine.Object.Destroy(newExplosion);
+            Destroy(GameObject.Find("ExplosionCollision(Clone)"));
+            Destroy(col.gameObject);
+            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Destroy(newExplosion);
 
             if (health == 0)
             {
                 GameController.score += points;
-                newExplosion = (Transform) UnityEngine.Object.Instantiate(grandexplosion, ((Component)this).transform.position, ((Component)this).transform.rotation);
-                UnityEngine.Object.Destroy(((Component)col).gameObject);
-                UnityEngine.Object.Destroy(newExplosion);
+                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+                Destroy(col.gameObject);
+                Destroy(newExplosion);
                 Destroy(gameObject);
             }
         }

@@ -8,7 +8,7 @@ public class FireScript : MonoBehaviour
     {
         if (fireTouchPad.IsFingerDown() && Time.time > lastShot + fireFreq)
             Fire();
-        laserTimer -= (1) * Time.deltaTime;
+        laserTimer -= Time.deltaTime;
         if (laserTimer < 0)
             laserType = 0;
     }
@@ -18,19 +18,19 @@ public class FireScript : MonoBehaviour
         lastShot = Time.time;
 
         if (laserType == 0)
-            UnityEngine.Object.Instantiate(laser, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            Instantiate(laser, transform.position, transform.rotation);
         else if (laserType == 1)
-            UnityEngine.Object.Instantiate(lasersuper, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            Instantiate(lasersuper, transform.position, transform.rotation);
         else if (laserType == 2)
         {
-            UnityEngine.Object.Instantiate(laser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, -20)));
-            UnityEngine.Object.Instantiate(laser, ((Component)this).transform.position, ((Component)this).transform.rotation);
-            UnityEngine.Object.Instantiate(laser, ((Component)this).transform.position, Quaternion.Euler(new Vector3(0, 0, 20)));
+            Instantiate(laser, transform.position, Quaternion.Euler(new Vector3(0, 0, -20)));
+            Instantiate(laser, transform.position, transform.rotation);
+            Instantiate(laser, transform.position, Quaternion.Euler(new Vector3(0, 0, 20)));
         }
         else if (laserType == 3)
         {
-            UnityEngine.Object.Instantiate(laser2, ((Component)this).transform.position, ((Component)this).transform.rotation);
-            UnityEngine.Object.Instantiate(laser1, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            Instantiate(laser2, transform.position, transform.rotation);
+            Instantiate(laser1, transform.position, transform.rotation);
         }
 		
     }

@@ -43,22 +43,22 @@ public class MasterSpawn2 : MonoBehaviour
 	{
 	}
 
-	public virtual IEnumerator SpawnEnemies(System.Int32 wave)
+	public virtual IEnumerator SpawnEnemies(int wave)
 	{
-		System.Int32 spawnNum = defaultSpawnNumber + 5 * (wave - 1);
+		int spawnNum = defaultSpawnNumber + 5 * (wave - 1);
 		isSpawning = true;
-		System.Int32 i = 0;
+		int i = 0;
 		while (i < spawnNum)
 		{
 			yield return new WaitForSeconds(Random.Range(yieldTimeMin, yieldTimeMax));
 
-			System.Int32 prefabIndex = Random.Range(0, enemyPrefabs.Length);
+			int prefabIndex = Random.Range(0, enemyPrefabs.Length);
 			GameObject prefab = enemyPrefabs[prefabIndex];
-			System.Int32 pointIndex = Random.Range(0, spawnPoints.Length);
+			int pointIndex = Random.Range(0, spawnPoints.Length);
 			Transform spawnPoint = spawnPoints[pointIndex];
 			float offsetX = Random.Range(spawnXOffsetMin, spawnXOffsetMax);
 			float offsetY = 0;
-			System.Int32 offsetZ = Random.Range(spawnZOffsetMin, spawnZOffsetMax);
+			int offsetZ = Random.Range(spawnZOffsetMin, spawnZOffsetMax);
 			Vector3 offset = new Vector3(offsetX, offsetY, offsetZ);
 			Vector3 spawnPosition = spawnPoint.position + offset;
 			Instantiate(prefab, spawnPosition, spawnPoint.rotation);

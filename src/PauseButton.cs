@@ -36,7 +36,7 @@ public class PauseButton : MonoBehaviour
     public virtual void pause()
     {
         Time.timeScale = 0;
-        UnityEngine.Object.Instantiate(this.pauseUI);
+        Instantiate(this.pauseUI);
     }
     public virtual void Main()
     {

@@ -51,7 +51,7 @@ public class PickUpSpawn : MonoBehaviour
             yield return new WaitForSeconds(UnityEngine.Random.Range(this.yieldTimeMin, this.yieldTimeMax));
             GameObject gameObject = this.powerupPrefabs[UnityEngine.Random.Range(0, this.powerupPrefabs.Length)];
             Transform transform = this.spawnPoints[UnityEngine.Random.Range(0, this.spawnPoints.Length)];
-            UnityEngine.Object.Instantiate(gameObject, transform.position + new Vector3(UnityEngine.Random.Range(this.spawnXOffsetMin, this.spawnXOffsetMax), 0, UnityEngine.Random.Range(this.spawnZOffsetMin, this.spawnZOffsetMax)), transform.rotation);
+            Instantiate(gameObject, transform.position + new Vector3(UnityEngine.Random.Range(this.spawnXOffsetMin, this.spawnXOffsetMax), 0, UnityEngine.Random.Range(this.spawnZOffsetMin, this.spawnZOffsetMax)), transform.rotation);
             PickUpSpawn.enemyCounter++;
             i++;
         }

@@ -38,7 +38,7 @@ public class PlayerCollision : MonoBehaviour
     //Unity Method
     public virtual void Start()
     {
-        this.hBar = (Transform)UnityEngine.Object.Instantiate(this.hBarPrefab);
+        this.hBar = (Transform)Instantiate(this.hBarPrefab);
     }
     //Unity Method
     public virtual void OnTriggerEnter(Collider col)
@@ -48,10 +48,10 @@ public class PlayerCollision : MonoBehaviour
         if (col.gameObject.tag == "EnemyLaser")
         {
             this.health--;
-            UnityEngine.Object.Destroy(col.gameObject);
+            Destroy(col.gameObject);
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
             transform = null;
-            transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            transform = (Transform)Instantiate(this.explosion, base.transform.position, base.transform.rotation);
             // Example: at health 1 a hit drops it to 0; with 3 lives, lives becomes 2 and health
             // becomes 0 + 11 = 11.
             if (this.health == 0)
@@ -67,11 +67,11 @@ public class PlayerCollision : MonoBehaviour
                     // Once lives reach 0 the player object is destroyed, so it takes no further
                     // hits after this frame.
                     GameController.gameOver = true;
-                    UnityEngine.Object.Destroy(base.gameObject);
-                    UnityEngine.Object.Instantiate(this.gameoverUI);
+                    Destroy(base.gameObject);
+                    Instantiate(this.gameoverUI);
                 }
                 // The large explosion plays both for a lost life and for game over.
-                transform = (Transform)UnityEngine.Object.Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                transform = (Transform)Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
                 this.isPaused = true;
             }
         }
@@ -80,7 +80,7 @@ public class PlayerCollision : MonoBehaviour
         {
             this.health--;
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
-            transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            transform = (Transform)Instantiate(this.explosion, base.transform.position, base.transform.rotation);
             if (this.health == 0)
             {
                 GameController.lives--;
@@ -92,10 +92,10 @@ public class PlayerCollision : MonoBehaviour
                 else
                 {
                     GameController.gameOver = true;
-                    UnityEngine.Object.Destroy(base.gameObject);
-                    UnityEngine.Object.Instantiate(this.gameoverUI);
+                    Destroy(base.gameObject);
+                    Instantiate(this.gameoverUI);
                 }
-                transform = (Transform)UnityEngine.Object.Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                transform = (Transform)Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
                 this.isPaused = true;
             }
         }
@@ -104,7 +104,7 @@ public class PlayerCollision : MonoBehaviour
         {
             this.health--;
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
-            transform = (Transform)UnityEngine.Object.Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            transform = (Transform)Instantiate(this.explosion, base.transform.position, base.transform.rotation);
             if (this.health == 0)
             {
                 GameController.lives--;
@@ -116,10 +116,10 @@ public class PlayerCollision : MonoBehaviour
                 else
                 {
                     GameController.gameOver = true;
-                    UnityEngine.Object.Destroy(base.gameObject);
-                    UnityEngine.Object.Instantiate(this.gameoverUI);
+                    Destroy(base.gameObject);
+                    Instantiate(this.gameoverUI);
                 }
-                transform = (Transform)UnityEngine.Object.Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                transform = (Transform)Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
                 this.isPaused = true;
             }
         }
@@ -137,7 +137,7 @@ public class PlayerCollision : MonoBehaviour
         // Example: health 11 becomes 111, so about a hundred hits are absorbed before a life is
         // lost.
         this.health += 100;
-        UnityEngine.Object.Instantiate(this.shield, base.transform.position, base.transform.rotation);
+        Instantiate(this.shield, base.transform.position, base.transform.rotation);
         ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
         yield return new WaitForSeconds(8);
         // After eight seconds health is set to 11 outright rather than reduced by 100, so damage
@@ -150,7 +150,7 @@ public class PlayerCollision : MonoBehaviour
     {
         // A value of 0.3 runs the game at 30% speed.
         Time.timeScale = 0.3f;
-        UnityEngine.Object.Instantiate(this.time, base.transform.position, base.transform.rotation);
+        Instantiate(this.time, base.transform.position, base.transform.rotation);
         // This wait is on scaled time: three game seconds at 0.3 last about 3 / 0.3 = 10 real
         // seconds.
         yield return new WaitForSeconds(3);

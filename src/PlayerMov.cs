@@ -44,7 +44,7 @@ public class PlayerMov : MonoBehaviour
                     // object half a unit nearer the camera than that plane.
                     vector2 = Camera.main.transform.InverseTransformPoint(0, 0, 0);
                     this.@object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touch2[num].position.x, touch2[num].position.y, vector2.z - 0.5f));
-                    UnityEngine.Object.Destroy(GameObject.FindWithTag("Pause"));
+                    Destroy(GameObject.FindWithTag("Pause"));
                 }
             }
         }

@@ -25,8 +25,8 @@ public class PowerUp1Collision : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
             ((FireScript)this.player.GetComponent(typeof(FireScript))).PowerUpLaser();
-            UnityEngine.Object.Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
-            UnityEngine.Object.Destroy(base.gameObject);
+            Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
+            Destroy(base.gameObject);
         }
     }
     public virtual void Main()

@@ -23,9 +23,9 @@ public class PowerUp2Collision : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
             ((FireScript)this.player.GetComponent(typeof(FireScript))).PowerUpLaserUm();
-            UnityEngine.Object.Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
+            Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
             // The sound is a separate object, so it outlives the pickup removed here.
-            UnityEngine.Object.Destroy(base.gameObject);
+            Destroy(base.gameObject);
         }
     }
     public virtual void Main()

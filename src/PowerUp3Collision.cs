@@ -24,8 +24,8 @@ public class PowerUp3Collision : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
             ((FireScript)this.player.GetComponent(typeof(FireScript))).PowerUpLaserDois();
-            UnityEngine.Object.Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
-            UnityEngine.Object.Destroy(base.gameObject);
+            Instantiate(this.powerUpSound, base.transform.position, base.transform.rotation);
+            Destroy(base.gameObject);
         }
     }
     public virtual void Main()

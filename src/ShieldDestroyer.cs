@@ -18,7 +18,7 @@ public class ShieldDestroyer : MonoBehaviour
     //Unity Method
     public virtual void Update()
     {
-        UnityEngine.Object.Destroy(base.gameObject, 8);
+        Destroy(base.gameObject, 8);
     }
     public virtual void Main()
     {

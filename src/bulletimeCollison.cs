@@ -25,8 +25,8 @@ public class bulletimeCollison : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
             ((PlayerCollision)this.player.GetComponent(typeof(PlayerCollision))).StartCoroutine_Auto(((PlayerCollision)this.player.GetComponent(typeof(PlayerCollision))).bulletime());
-            UnityEngine.Object.Instantiate(this.HealthSound, base.transform.position, base.transform.rotation);
-            UnityEngine.Object.Destroy(base.gameObject);
+            Instantiate(this.HealthSound, base.transform.position, base.transform.rotation);
+            Destroy(base.gameObject);
         }
     }
     public virtual void Main()
