@@ -24,10 +24,10 @@ public class Boss1Collision : MonoBehaviour {
        health--;
        Destroy(GameObject.Find("ExplosionCollision(Clone)"));
        Destroy(col.gameObject);
-       Transform blah;
-       blah = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+       Transform newExplosion;
+       newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
        if (health < 1) {
-         Destroy(blah.gameObject);
+         Destroy(newExplosion.gameObject);
        }
        if (health == 0) {
          GameController.score += points;
@@ -44,7 +44,7 @@ public class Boss1Collision : MonoBehaviour {
            Instantiate(starslowgui);
          }
          Instantiate(nextGUI);
-         blah = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+         newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
          Destroy(gameObject);
        }
      }

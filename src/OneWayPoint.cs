@@ -19,22 +19,21 @@ public class OneWayPoint : MonoBehaviour
     {
         // Clamping comes first, keeping x within -1.3..1.3 and y within 0.5..4 before the heading
         // is computed.
-        float num2 = Mathf.Clamp(base.transform.position.y, 0.5f, 4);
+        float clamped = Mathf.Clamp(base.transform.position.y, 0.5f, 4);
         Vector3 position = base.transform.position;
-        position.y = num2;
+        position.y = clamped;
         base.transform.position = position;
-        num2 = Mathf.Clamp(base.transform.position.x, -1.3f, 1.3f);
-        Vector3 vector8 = base.transform.position;
-        vector8.x = num2;
-        base.transform.position = vector8;
-        Vector3 position2 = this.waypoint.position;
-        Vector3 vector2 = position2 - base.transform.position;
+        clamped = Mathf.Clamp(base.transform.position.x, -1.3f, 1.3f);
+        position = base.transform.position;
+        position.x = clamped;
+        base.transform.position = position;
+        Vector3 toWaypoint = this.waypoint.position - base.transform.position;
         Vector3 velocity = this.rigidbody.velocity;
         // Example: 2 units away at speed 10 gives a velocity of 10 toward the waypoint; 0.2 units
         // away gives zero, which ends the approach.
-        if (vector2.magnitude >= 0.3f)
+        if (toWaypoint.magnitude >= 0.3f)
         {
-            velocity = vector2.normalized * this.speed;
+            velocity = toWaypoint.normalized * this.speed;
         }
         else
         {

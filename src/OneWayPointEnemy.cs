@@ -17,14 +17,13 @@ public class OneWayPointEnemy : MonoBehaviour
     //Unity Method
     public virtual void Update()
     {
-        Vector3 position = this.waypoint.position;
-        Vector3 vector2 = position - base.transform.position;
+        Vector3 toWaypoint = this.waypoint.position - base.transform.position;
         Vector3 velocity = this.rigidbody.velocity;
         // Speed stays at full value right up to 0.3 units and then drops straight to zero, with no
         // easing.
-        if (vector2.magnitude >= 0.3f)
+        if (toWaypoint.magnitude >= 0.3f)
         {
-            velocity = vector2.normalized * this.speed;
+            velocity = toWaypoint.normalized * this.speed;
         }
         else
         {

@@ -49,9 +49,9 @@ public class PickUpSpawn : MonoBehaviour
             // The integer Range excludes its maximum, so the defaults 2 and 5 wait 2, 3 or 4
             // seconds; the offsets below follow the same rule.
             yield return new WaitForSeconds(UnityEngine.Random.Range(this.yieldTimeMin, this.yieldTimeMax));
-            GameObject gameObject = this.powerupPrefabs[UnityEngine.Random.Range(0, this.powerupPrefabs.Length)];
-            Transform transform = this.spawnPoints[UnityEngine.Random.Range(0, this.spawnPoints.Length)];
-            Instantiate(gameObject, transform.position + new Vector3(UnityEngine.Random.Range(this.spawnXOffsetMin, this.spawnXOffsetMax), 0, UnityEngine.Random.Range(this.spawnZOffsetMin, this.spawnZOffsetMax)), transform.rotation);
+            GameObject prefab = this.powerupPrefabs[UnityEngine.Random.Range(0, this.powerupPrefabs.Length)];
+            Transform spawnPoint = this.spawnPoints[UnityEngine.Random.Range(0, this.spawnPoints.Length)];
+            Instantiate(prefab, spawnPoint.position + new Vector3(UnityEngine.Random.Range(this.spawnXOffsetMin, this.spawnXOffsetMax), 0, UnityEngine.Random.Range(this.spawnZOffsetMin, this.spawnZOffsetMax)), spawnPoint.rotation);
             PickUpSpawn.enemyCounter++;
             i++;
         }

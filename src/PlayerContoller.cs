@@ -31,38 +31,38 @@ public class PlayerContoller : MonoBehaviour
     //Unity Method
     public virtual void Update()
     {
-        Vector3 vector = Vector3.zero;
+        Vector3 move = Vector3.zero;
         // Both branches compute the same product, so motion is proportional to the pad on either
         // side of zero; x = 0.5 with Speed 10 gives 5 units per second to the right.
         if (this.moveTouchPad.position.x <= 0)
         {
-            vector = Vector3.right * this.Speed * this.moveTouchPad.position.x;
+            move = Vector3.right * this.Speed * this.moveTouchPad.position.x;
         }
         else
         {
-            vector = Vector3.right * this.Speed * this.moveTouchPad.position.x;
+            move = Vector3.right * this.Speed * this.moveTouchPad.position.x;
         }
         if (this.moveTouchPad.position.y <= 0)
         {
-            vector = vector + Vector3.up * this.Speed * this.moveTouchPad.position.y;
+            move = move + Vector3.up * this.Speed * this.moveTouchPad.position.y;
         }
         else
         {
-            vector = vector + Vector3.up * this.Speed * this.moveTouchPad.position.y;
+            move = move + Vector3.up * this.Speed * this.moveTouchPad.position.y;
         }
         // Multiplying by deltaTime makes Speed a per-second rate.
-        vector = vector * Time.deltaTime;
-        this.character.Move(vector);
+        move = move * Time.deltaTime;
+        this.character.Move(move);
         // Move itself is unbounded, so the position is clamped afterwards to x in -3.4..3.4 and y
         // in -2..1.6.
-        float num4 = Mathf.Clamp(base.transform.position.x, -3.4f, 3.4f);
+        float clamped = Mathf.Clamp(base.transform.position.x, -3.4f, 3.4f);
         Vector3 position = base.transform.position;
-        position.x = num4;
+        position.x = clamped;
         base.transform.position = position;
-        num4 = Mathf.Clamp(base.transform.position.y, -2, 1.6f);
-        Vector3 vector2 = base.transform.position;
-        vector2.y = num4;
-        base.transform.position = vector2;
+        clamped = Mathf.Clamp(base.transform.position.y, -2, 1.6f);
+        position = base.transform.position;
+        position.y = clamped;
+        base.transform.position = position;
     }
     public virtual void Main()
     {

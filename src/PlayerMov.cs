@@ -18,7 +18,7 @@ public class PlayerMov : MonoBehaviour
     {
         Ray ray;
         RaycastHit raycastHit;
-        Vector3 vector2;
+        Vector3 origin;
         float clamped = Mathf.Clamp(base.transform.position.x, -1.4f, 1.5f);
         Vector3 position = base.transform.position;
         position.x = clamped;
@@ -27,23 +27,23 @@ public class PlayerMov : MonoBehaviour
         position = base.transform.position;
         position.y = clamped;
         base.transform.position = position;
-        int num = 0;
-        Touch[] touch2 = Input.touches;
+        int i = 0;
+        Touch[] touches = Input.touches;
         // Every active touch is handled, so with several fingers the last one processed decides
         // the position.
-        for (int length = touch2.Length; num < length; num++)
+        for (int length = touches.Length; i < length; i++)
         {
-            ray = Camera.main.ScreenPointToRay(touch2[num].position);
+            ray = Camera.main.ScreenPointToRay(touches[i].position);
             raycastHit = default(RaycastHit);
             // A touch counts only if its ray hits some collider within 100 units.
             if (Physics.Raycast(ray, out raycastHit, 100))
             {
-                if (touch2[num].phase == TouchPhase.Began || touch2[num].phase == TouchPhase.Moved)
+                if (touches[i].phase == TouchPhase.Began || touches[i].phase == TouchPhase.Moved)
                 {
                     // This is the camera-space depth of the world origin; subtracting 0.5 puts the
                     // object half a unit nearer the camera than that plane.
-                    vector2 = Camera.main.transform.InverseTransformPoint(0, 0, 0);
-                    this.@object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touch2[num].position.x, touch2[num].position.y, vector2.z - 0.5f));
+                    origin = Camera.main.transform.InverseTransformPoint(0, 0, 0);
+                    this.@object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touches[i].position.x, touches[i].position.y, origin.z - 0.5f));
                     Destroy(GameObject.FindWithTag("Pause"));
                 }
             }

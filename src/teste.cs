@@ -30,14 +30,14 @@ public class teste : MonoBehaviour
     {
         // The blend factor is deltaTime * smoothTime: at 60 frames per second, 0.0167 * 0.3 ≈
         // 0.005, so each frame closes about half a percent of the gap.
-        float num = Mathf.Lerp(this.thisTransform.position.x, target.position.x + this.xOffset, Time.deltaTime * this.smoothTime);
+        float eased = Mathf.Lerp(this.thisTransform.position.x, target.position.x + this.xOffset, Time.deltaTime * this.smoothTime);
         Vector3 position = this.thisTransform.position;
-        position.x = num;
+        position.x = eased;
         this.thisTransform.position = position;
-        num = Mathf.Lerp(this.thisTransform.position.y, target.position.y + this.yOffset, Time.deltaTime * this.smoothTime);
-        Vector3 vector4 = this.thisTransform.position;
-        vector4.y = num;
-        this.thisTransform.position = vector4;
+        eased = Mathf.Lerp(this.thisTransform.position.y, target.position.y + this.yOffset, Time.deltaTime * this.smoothTime);
+        position = this.thisTransform.position;
+        position.y = eased;
+        this.thisTransform.position = position;
     }
     public virtual void Main()
     {
