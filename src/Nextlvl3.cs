@@ -13,7 +13,6 @@ public class Nextlvl3 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel3", 3);
@@ -22,7 +21,6 @@ public class Nextlvl3 : MonoBehaviour
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level4");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

@@ -13,7 +13,6 @@ public class Nextlvl4 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel4", 4);
@@ -23,7 +22,6 @@ public class Nextlvl4 : MonoBehaviour
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level5");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

@@ -13,7 +13,6 @@ public class Nextlvl5 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel5", 5);
@@ -22,7 +21,6 @@ public class Nextlvl5 : MonoBehaviour
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level6");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

@@ -13,7 +13,6 @@ public class Nextlvl6 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel6", 6);
@@ -22,7 +21,6 @@ public class Nextlvl6 : MonoBehaviour
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level7");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

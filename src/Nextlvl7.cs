@@ -13,7 +13,6 @@ public class Nextlvl7 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel7", 7);
@@ -22,7 +21,6 @@ public class Nextlvl7 : MonoBehaviour
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level8");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

@@ -13,7 +13,6 @@ public class Nextlvl8 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel8", 8);
@@ -22,7 +21,6 @@ public class Nextlvl8 : MonoBehaviour
         yield return new WaitForSeconds(12);
         Application.LoadLevel("level9");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

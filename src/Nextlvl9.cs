@@ -13,7 +13,6 @@ public class Nextlvl9 : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         PlayerPrefs.SetInt("SavedLevel9", 9);
@@ -22,7 +21,6 @@ public class Nextlvl9 : MonoBehaviour
         // The scene is loaded by name, so it must be included in the build settings.
         Application.LoadLevel("level10");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

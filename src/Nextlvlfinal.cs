@@ -13,13 +13,11 @@ public class Nextlvlfinal : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         yield return new WaitForSeconds(10);
         Application.LoadLevel("finalcredits");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

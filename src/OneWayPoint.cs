@@ -14,7 +14,6 @@ public class OneWayPoint : MonoBehaviour
         this.speed = 10;
     }
 
-    //Unity Method
     public virtual void Update()
     {
         // Clamping comes first, keeping x within -1.3..1.3 and y within 0.5..4 before the heading

@@ -14,7 +14,6 @@ public class OneWayPointEnemy : MonoBehaviour
         this.speed = 10;
     }
 
-    //Unity Method
     public virtual void Update()
     {
         Vector3 toWaypoint = this.waypoint.position - base.transform.position;

@@ -13,7 +13,6 @@ public class PauseButton : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
         if (Input.GetKeyDown(KeyCode.Menu))
@@ -32,7 +31,6 @@ public class PauseButton : MonoBehaviour
             }
         }
     }
-    //Function
     public virtual void pause()
     {
         Time.timeScale = 0;

@@ -57,18 +57,15 @@ public class PickUpSpawn : MonoBehaviour
         }
         this.isSpawning = false;
     }
-    //Function
     public virtual void UpdateWave()
     {
         this.waveNumber++;
         this.StartCoroutine_Auto(this.SpawnEnemies(this.waveNumber));
     }
-    //Unity Method
     public virtual void Start()
     {
         this.StartCoroutine_Auto(this.SpawnEnemies(this.waveNumber));
     }
-    //Unity Method
     public virtual void Update()
     {
         if (PickUpSpawn.enemyCounter == 0 && !this.isSpawning)

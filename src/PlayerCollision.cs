@@ -35,12 +35,10 @@ public class PlayerCollision : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Start()
     {
         this.hBar = (Transform)Instantiate(this.hBarPrefab);
     }
-    //Unity Method
     public virtual void OnTriggerEnter(Collider col)
     {
         Transform transform;
@@ -124,14 +122,12 @@ public class PlayerCollision : MonoBehaviour
             }
         }
     }
-    //Function
     public virtual void Health()
     {
         // Adds one point with no upper limit and refreshes the bar.
         this.health++;
         ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
     }
-    //Function
     public virtual IEnumerator Shield()
     {
         // Example: health 11 becomes 111, so about a hundred hits are absorbed before a life is
@@ -145,7 +141,6 @@ public class PlayerCollision : MonoBehaviour
         this.health = 11;
         ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
     }
-    //Function
     public virtual IEnumerator bulletime()
     {
         // A value of 0.3 runs the game at 30% speed.

@@ -17,18 +17,15 @@ public class PlayerContoller : MonoBehaviour
         this.Speed = 10;
     }
 
-    //Unity Method
     public virtual void Start()
     {
         // Cached only here, so Update depends on Start having run.
         this.thisTransform = (Transform)this.GetComponent(typeof(Transform));
         this.character = (CharacterController)this.GetComponent(typeof(CharacterController));
     }
-    //Function
     public virtual void OnEndGame()
     {
     }
-    //Unity Method
     public virtual void Update()
     {
         Vector3 move = Vector3.zero;

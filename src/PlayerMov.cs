@@ -13,7 +13,6 @@ public class PlayerMov : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
         Ray ray;

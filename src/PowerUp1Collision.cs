@@ -13,11 +13,9 @@ public class PowerUp1Collision : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
     }
-    //Unity Method
     public virtual void OnTriggerEnter(Collider col)
     {
         // The upgrade goes to the player field, not to col, so that field must be set in the

@@ -13,11 +13,9 @@ public class PowerUp2Collision : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
     }
-    //Unity Method
     public virtual void OnTriggerEnter(Collider col)
     {
         if (col.gameObject.tag == "Player")

@@ -13,11 +13,9 @@ public class PowerUp3Collision : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
     }
-    //Unity Method
     public virtual void OnTriggerEnter(Collider col)
     {
         // The tag check alone decides; the colliding object is otherwise ignored.

@@ -12,7 +12,6 @@ public class PowerUpMov : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
         base.transform.Translate(Vector3.up * this.powerSpeed * Time.deltaTime);

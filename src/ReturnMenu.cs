@@ -13,13 +13,11 @@ public class ReturnMenu : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual IEnumerator Start()
     {
         yield return new WaitForSeconds(3.5f);
         Application.LoadLevel("Menu");
     }
-    //Unity Method
     public virtual void Update()
     {
     }

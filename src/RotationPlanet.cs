@@ -11,7 +11,6 @@ public class RotationPlanet : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
         base.transform.Rotate(Vector3.down * this.speed * Time.deltaTime);

@@ -13,11 +13,9 @@ public class ShieldCollision : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
     }
-    //Unity Method
     public virtual void OnTriggerEnter(Collider col)
     {
         // The coroutine runs on the player's component, so destroying this pickup right away does

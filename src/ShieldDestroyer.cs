@@ -11,11 +11,9 @@ public class ShieldDestroyer : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Start()
     {
     }
-    //Unity Method
     public virtual void Update()
     {
         Destroy(base.gameObject, 8);

@@ -12,7 +12,6 @@ public class ShieldFollow : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
         base.transform.position = this.target.position;

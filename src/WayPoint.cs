@@ -10,7 +10,6 @@ public class WayPoint : MonoBehaviour
     public WayPoint()
     {
     }
-    //Unity Method
     public virtual void OnDrawGizmos()
     {
         Gizmos.DrawIcon(base.transform.position, "waypoint.png");

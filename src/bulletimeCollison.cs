@@ -13,11 +13,9 @@ public class bulletimeCollison : MonoBehaviour
     {
     }
 
-    //Unity Method
     public virtual void Update()
     {
     }
-    //Unity Method
     public virtual void OnTriggerEnter(Collider col)
     {
         // Because the coroutine runs on the player's component, it still restores timeScale to 1

@@ -20,12 +20,10 @@ public class teste : MonoBehaviour
         this.yOffset = 1f;
     }
 
-    //Unity Method
     public virtual void Start()
     {
         this.thisTransform = base.transform;
     }
-    //Unity Method
     public virtual void LateUpdate()
     {
         // The blend factor is deltaTime * smoothTime: at 60 frames per second, 0.0167 * 0.3 ≈
