@@ -40,8 +40,7 @@ public class GameController : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool escapePressed = Input.GetKey(KeyCode.Escape);
-		if (escapePressed)
+		if (Input.GetKey(KeyCode.Escape))
 		{
 			Application.LoadLevel("Menu_Missions");
 			Time.timeScale = 0f;
@@ -55,18 +54,15 @@ public class GameController : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool gameOverState = true;
 		GUI.skin = guiSkin;
 		Rect scoreRect = new Rect(Screen.width / 2 - 200, 10, 100, 200);
 		string scoreText = score.ToString();
 		GUI.Label(scoreRect, scoreText);
-		bool showGameOver = gameOver == gameOverState;
-		if (showGameOver)
+		if (gameOver)
 		{
 			GameObject healthBar = GameObject.FindWithTag("HB");
 			Destroy(healthBar);
-			bool isNewHighScore = score > PlayerPrefs.GetInt("highScore");
-			if (isNewHighScore)
+			if (score > PlayerPrefs.GetInt("highScore"))
 			{
 				PlayerPrefs.SetInt("highScore", score);
 			}

@@ -18,8 +18,7 @@ public class HealthCollision : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider col)
 	{
-		bool isPlayer = col.gameObject.tag == "Player";
-		if (isPlayer)
+		if (col.gameObject.tag == "Player")
 		{
 			((PlayerCollision)player.GetComponent(typeof(PlayerCollision))).Health();
 			Instantiate(HealthSound, transform.position, transform.rotation);

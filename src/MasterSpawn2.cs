@@ -81,8 +81,7 @@ public class MasterSpawn2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool waveCleared = enemyCounter == 0 && !isSpawning;
-		if (waveCleared)
+		if (enemyCounter == 0 && !isSpawning)
 		{
 			UpdateWave();
 		}

@@ -81,8 +81,7 @@ public class MasterSpawnScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool waveCleared = enemyCounter == 0 && !isSpawning;
-		if (waveCleared)
+		if (enemyCounter == 0 && !isSpawning)
 		{
 			UpdateWave();
 		}

@@ -29,8 +29,7 @@ public class MenuController : MonoBehaviour
 	{
 		Time.timeScale = 1f;
 		highscore.text = RuntimeServices.op_Addition("High Score: ", PlayerPrefs.GetInt("highScore").ToString());
-		bool isAndroid = Application.platform == RuntimePlatform.Android;
-		if (isAndroid)
+		if (Application.platform == RuntimePlatform.Android)
 		{
 			AdunionUnityIns.Instance.InitAdunionInsCs();
 		}

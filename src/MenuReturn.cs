@@ -10,8 +10,7 @@ public class MenuReturn : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool escapePressed = Input.GetKey(KeyCode.Escape);
-		if (escapePressed)
+		if (Input.GetKey(KeyCode.Escape))
 		{
 			Application.LoadLevel("Menu");
 		}

@@ -14,8 +14,7 @@ public class Menureturncredits : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool escapePressed = Input.GetKey(KeyCode.Escape);
-		if (escapePressed)
+		if (Input.GetKey(KeyCode.Escape))
 		{
 			Application.LoadLevel("Menu");
 		}

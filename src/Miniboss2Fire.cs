@@ -17,8 +17,7 @@ public class Miniboss2Fire : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool readyToFire = Time.time > lastShot + fireFreq;
-		if (readyToFire)
+		if (Time.time > lastShot + fireFreq)
 		{
 			StartCoroutine(Fire());
 		}

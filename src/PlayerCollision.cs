@@ -41,15 +41,13 @@ public class PlayerCollision : MonoBehaviour
     }
     public virtual void OnTriggerEnter(Collider col)
     {
-        Transform transform;
         // Only EnemyLaser shots are destroyed on contact here.
         if (col.gameObject.tag == "EnemyLaser")
         {
             this.health--;
             Destroy(col.gameObject);
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
-            transform = null;
-            transform = (Transform)Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            Instantiate(this.explosion, transform.position, transform.rotation);
             // Example: at health 1 a hit drops it to 0; with 3 lives, lives becomes 2 and health
             // becomes 0 + 11 = 11.
             if (this.health == 0)
@@ -69,7 +67,7 @@ public class PlayerCollision : MonoBehaviour
                     Instantiate(this.gameoverUI);
                 }
                 // The large explosion plays both for a lost life and for game over.
-                transform = (Transform)Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                Instantiate(this.grandexplosion, transform.position, transform.rotation);
                 this.isPaused = true;
             }
         }
@@ -78,7 +76,7 @@ public class PlayerCollision : MonoBehaviour
         {
             this.health--;
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
-            transform = (Transform)Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            Instantiate(this.explosion, transform.position, transform.rotation);
             if (this.health == 0)
             {
                 GameController.lives--;
@@ -93,7 +91,7 @@ public class PlayerCollision : MonoBehaviour
                     Destroy(base.gameObject);
                     Instantiate(this.gameoverUI);
                 }
-                transform = (Transform)Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                Instantiate(this.grandexplosion, transform.position, transform.rotation);
                 this.isPaused = true;
             }
         }
@@ -102,7 +100,7 @@ public class PlayerCollision : MonoBehaviour
         {
             this.health--;
             ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
-            transform = (Transform)Instantiate(this.explosion, base.transform.position, base.transform.rotation);
+            Instantiate(this.explosion, transform.position, transform.rotation);
             if (this.health == 0)
             {
                 GameController.lives--;
@@ -117,7 +115,7 @@ public class PlayerCollision : MonoBehaviour
                     Destroy(base.gameObject);
                     Instantiate(this.gameoverUI);
                 }
-                transform = (Transform)Instantiate(this.grandexplosion, base.transform.position, base.transform.rotation);
+                Instantiate(this.grandexplosion, transform.position, transform.rotation);
                 this.isPaused = true;
             }
         }
@@ -133,7 +131,7 @@ public class PlayerCollision : MonoBehaviour
         // Example: health 11 becomes 111, so about a hundred hits are absorbed before a life is
         // lost.
         this.health += 100;
-        Instantiate(this.shield, base.transform.position, base.transform.rotation);
+        Instantiate(this.shield, transform.position, transform.rotation);
         ((HealthbarScript)this.hBar.GetComponent(typeof(HealthbarScript))).bar = this.health;
         yield return new WaitForSeconds(8);
         // After eight seconds health is set to 11 outright rather than reduced by 100, so damage
@@ -145,7 +143,7 @@ public class PlayerCollision : MonoBehaviour
     {
         // A value of 0.3 runs the game at 30% speed.
         Time.timeScale = 0.3f;
-        Instantiate(this.time, base.transform.position, base.transform.rotation);
+        Instantiate(this.time, transform.position, transform.rotation);
         // This wait is on scaled time: three game seconds at 0.3 last about 3 / 0.3 = 10 real
         // seconds.
         yield return new WaitForSeconds(3);
