@@ -24,8 +24,7 @@ public class Boss1Collision : MonoBehaviour {
        health--;
        Destroy(GameObject.Find("ExplosionCollision(Clone)"));
        Destroy(col.gameObject);
-       Transform newExplosion;
-       newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+       Transform newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
        if (health < 1) {
          Destroy(newExplosion.gameObject);
        }
@@ -44,7 +43,7 @@ public class Boss1Collision : MonoBehaviour {
            Instantiate(starslowgui);
          }
          Instantiate(nextGUI);
-         newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+         Instantiate(grandexplosion, transform.position, transform.rotation);
          Destroy(gameObject);
        }
      }

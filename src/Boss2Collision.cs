@@ -14,14 +14,12 @@ public class Boss2Collision : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        Transform newExplosion = null;
-
         if (col.tag == "Laser")
         {
             health--;
             Destroy(GameObject.Find("ExplosionCollision(Clone)"));
             Destroy(col.gameObject);
-            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Transform newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 
             if (health < 1)
                 Destroy(newExplosion.gameObject);
@@ -37,7 +35,7 @@ public class Boss2Collision : MonoBehaviour
                 if (GameController.lives == 1)
                     Instantiate(starslowgui);
                 Instantiate(nextGUI);
-                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+                Instantiate(grandexplosion, transform.position, transform.rotation);
                 Destroy(gameObject);
             }
         }

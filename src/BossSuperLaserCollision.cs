@@ -14,14 +14,12 @@ public class BossSuperLaserCollision : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        Transform newExplosion = null;
-
         if (col.tag == "Laser2")
         {
             health--;
             Destroy(col.gameObject);
             Destroy(GameObject.Find("ExplosionCollision(Clone)"));
-            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Transform newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 
             if (health < 1)
                 Destroy(newExplosion.gameObject);
@@ -30,7 +28,7 @@ public class BossSuperLaserCollision : MonoBehaviour
                 GameController.score += points;
                 Instantiate(nextGUI);
                 Destroy(col.gameObject);
-                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+                Instantiate(grandexplosion, transform.position, transform.rotation);
                 Destroy(gameObject);
             }
         }

@@ -14,19 +14,17 @@ public class Enemy1Collision : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        Transform newExplosion = null;
-
         if (col.tag == "Laser")
         {
             health--;
             Destroy(GameObject.Find("ExplosionCollision(Clone)"));
             Destroy(col.gameObject);
-            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Transform newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 
             if (health == 0)
             {
                 GameController.score += points;
-                newExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+                Instantiate(grandexplosion, transform.position, transform.rotation);
                 Destroy(gameObject);
             }
         }

@@ -14,14 +14,12 @@ public class EnemySuperLaserCollision : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        Transform newExplosion = null;
-
         if (col.tag == "Laser2")
         {
             health--;
             Destroy(GameObject.Find("ExplosionCollision(Clone)"));
             Destroy(col.gameObject);
-            newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Transform newExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
             Destroy(newExplosion);
 
             if (health == 0)

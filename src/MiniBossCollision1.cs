@@ -26,24 +26,19 @@ public class MiniBossCollision1 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider col)
 	{
-		bool hitByLaser = col.tag == "Laser";
-		if (hitByLaser)
+		if (col.tag == "Laser")
 		{
 			health--;
 			Destroy(col.gameObject);
-			Transform spawnedExplosion = null;
-			Quaternion rotation = transform.rotation;
-			spawnedExplosion = (Transform)Instantiate(explosion, transform.position, rotation);
-			bool isDead = health < 1;
-			if (isDead)
+			Transform spawnedExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			if (health < 1)
 			{
 				Destroy(spawnedExplosion.gameObject);
 			}
-			bool isDestroyed = health == 0;
-			if (isDestroyed)
+			if (health == 0)
 			{
 				GameController.score += points;
-				spawnedExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+				Instantiate(grandexplosion, transform.position, transform.rotation);
 				Destroy(gameObject);
 			}
 		}

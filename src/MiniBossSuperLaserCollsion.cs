@@ -28,28 +28,21 @@ public class MiniBossSuperLaserCollsion : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider col)
 	{
-		bool hitBySuperLaser = col.tag == "Laser2";
-		if (hitBySuperLaser)
+		if (col.tag == "Laser2")
 		{
 			health--;
-			GameObject superLaser = col.gameObject;
-			Destroy(superLaser);
-			GameObject collisionExplosion = GameObject.Find("ExplosionCollision(Clone)");
-			Destroy(collisionExplosion);
-			Transform spawnedExplosion = null;
-			Quaternion rotation = transform.rotation;
-			spawnedExplosion = (Transform)Instantiate(explosion, transform.position, rotation);
-			bool isDead = health < 1;
-			if (isDead)
+			Destroy(col.gameObject);
+			Destroy(GameObject.Find("ExplosionCollision(Clone)"));
+			Transform spawnedExplosion = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			if (health < 1)
 			{
 				Destroy(spawnedExplosion.gameObject);
 			}
-			bool isDestroyed = health == 0;
-			if (isDestroyed)
+			if (health == 0)
 			{
 				GameController.score += points;
 				Destroy(col.gameObject);
-				spawnedExplosion = (Transform)Instantiate(grandexplosion, transform.position, transform.rotation);
+				Instantiate(grandexplosion, transform.position, transform.rotation);
 				Instantiate(bosstime);
 				Destroy(gameObject);
 			}
