@@ -55,9 +55,7 @@ public class GameController : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = guiSkin;
-		Rect scoreRect = new Rect(Screen.width / 2 - 200, 10, 100, 200);
-		string scoreText = score.ToString();
-		GUI.Label(scoreRect, scoreText);
+		GUI.Label(new Rect(Screen.width / 2 - 200, 10, 100, 200), score.ToString());
 		if (gameOver)
 		{
 			GameObject healthBar = GameObject.FindWithTag("HB");
@@ -67,27 +65,18 @@ public class GameController : MonoBehaviour
 				PlayerPrefs.SetInt("highScore", score);
 			}
 			Time.timeScale = 0.1f;
-			Rect restartRect = new Rect(170, 300, 150, 70);
-			GUIStyle restartStyle = "customButton";
-			bool restartClicked = GUI.Button(restartRect, restartGUI, restartStyle);
-			if (restartClicked)
+			if (GUI.Button(new Rect(170, 300, 150, 70), restartGUI, "customButton"))
 			{
 				Time.timeScale = 1f;
 				score = 0;
 				isPaused = false;
 				Application.LoadLevel(Application.loadedLevel);
 			}
-			Rect quitRect = new Rect(170, 540, 150, 70);
-			GUIStyle quitStyle = "customButton";
-			Rect menuRect = new Rect(170, 420, 150, 70);
-			bool quitClicked = GUI.Button(quitRect, quitGUI, quitStyle);
-			if (quitClicked)
+			if (GUI.Button(new Rect(170, 540, 150, 70), quitGUI, "customButton"))
 			{
 				Application.Quit();
 			}
-			GUIStyle menuStyle = "customButton";
-			bool menuClicked = GUI.Button(menuRect, menuGUI, menuStyle);
-			if (menuClicked)
+			if (GUI.Button(new Rect(170, 420, 150, 70), menuGUI, "customButton"))
 			{
 				Time.timeScale = 1f;
 				score = 0;

@@ -45,39 +45,24 @@ public class MenuController : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		Rect moreRect = new Rect(80, 420, 400, 130);
-		GUIStyle moreStyle = "customButton";
-		bool moreClicked = GUI.Button(moreRect, more, moreStyle);
-		if (moreClicked)
+		if (GUI.Button(new Rect(80, 420, 400, 130), more, "customButton"))
 		{
 			Application.OpenURL("http://list.elderel.com/android?language=en&tag=elderel");
 		}
-		Rect rateRect = new Rect(330, 520, 180, 70);
-		GUIStyle rateStyle = "customButton";
-		bool rateClicked = GUI.Button(rateRect, Rate, rateStyle);
-		if (rateClicked)
+		if (GUI.Button(new Rect(330, 520, 180, 70), Rate, "customButton"))
 		{
 			Application.OpenURL("http://play.google.com/store/apps/details?id=com.cyvovio.ssquad");
 		}
-		Rect playRect = new Rect(110, 370, 210, 90);
-		GUIStyle playStyle = "customButton";
-		bool playClicked = GUI.Button(playRect, playGUI, playStyle);
-		if (playClicked)
+		if (GUI.Button(new Rect(110, 370, 210, 90), playGUI, "customButton"))
 		{
 			Application.LoadLevel("Menu_Missions");
 		}
-		Rect quitRect = new Rect(120, 580, 150, 100);
-		GUIStyle quitStyle = "customButton";
-		bool quitClicked = GUI.Button(quitRect, quitGUI, quitStyle);
-		if (quitClicked)
+		if (GUI.Button(new Rect(120, 580, 150, 100), quitGUI, "customButton"))
 		{
 			AdunionUnityIns.Instance.ShowFullScreenAdCs("gameexit");
 			Application.Quit();
 		}
-		Rect creditsRect = new Rect(120, 520, 180, 100);
-		GUIStyle creditsStyle = "customButton";
-		bool creditsClicked = GUI.Button(creditsRect, creditsGUI, creditsStyle);
-		if (creditsClicked)
+		if (GUI.Button(new Rect(120, 520, 180, 100), creditsGUI, "customButton"))
 		{
 			Application.LoadLevel("credits");
 		}
