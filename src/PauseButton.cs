@@ -23,7 +23,6 @@ public class PauseButton : MonoBehaviour
         {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit raycastHit;
-            raycastHit = default(RaycastHit);
             // The ray reaches 20 units, and only the collider's name decides the match.
             if (Physics.Raycast(ray, out raycastHit, 20) && raycastHit.collider.name == "PauseCube")
             {

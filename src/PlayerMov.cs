@@ -33,7 +33,6 @@ public class PlayerMov : MonoBehaviour
         for (int length = touches.Length; i < length; i++)
         {
             ray = Camera.main.ScreenPointToRay(touches[i].position);
-            raycastHit = default(RaycastHit);
             // A touch counts only if its ray hits some collider within 100 units.
             if (Physics.Raycast(ray, out raycastHit, 100))
             {
